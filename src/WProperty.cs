@@ -36,8 +36,8 @@ namespace LcGraph
         static bool stAxisTitle;
         /// <summary>
         /// sttype is the chart type currently applied. checkMinMax compares a new type against it,
-        /// and checkMaxMin picks its bounds from it, so each type handler must assign it only after
-        /// calling checkMinMax.
+        /// and the limit boxes pass it to checkMaxMin for its bounds, so each type handler must
+        /// assign it only after calling checkMinMax.
         /// </summary>
         static Visifire.Charts.RenderAs sttype;
 
@@ -603,20 +603,20 @@ namespace LcGraph
             double dMax;
             double dMin;
 
-            // The bounds depend on the current sttype. A 100% type is fixed to 0 through 100, a
+            // The bounds depend on the given type. A 100% type is fixed to 0 through 100, a
             // stacked type runs from the data minimum to the data sum, and every other type runs
             // from the data minimum to the data maximum.
-            if (sttype == Visifire.Charts.RenderAs.StackedColumn100
-                || sttype == Visifire.Charts.RenderAs.StackedBar100
-                || sttype == Visifire.Charts.RenderAs.StackedArea100)
+            if (type == Visifire.Charts.RenderAs.StackedColumn100
+                || type == Visifire.Charts.RenderAs.StackedBar100
+                || type == Visifire.Charts.RenderAs.StackedArea100)
             {
                 // 制限をかける
                 dMax = 100;
                 dMin = 0;
             }
-            else if (sttype == Visifire.Charts.RenderAs.StackedColumn
-                || sttype == Visifire.Charts.RenderAs.StackedBar
-                || sttype == Visifire.Charts.RenderAs.StackedArea)
+            else if (type == Visifire.Charts.RenderAs.StackedColumn
+                || type == Visifire.Charts.RenderAs.StackedBar
+                || type == Visifire.Charts.RenderAs.StackedArea)
             {
                 // 制限をかける
                 dMax = dPointSum;

@@ -364,6 +364,7 @@ namespace LcGraph
                 dataSeries.Enabled = new System.Nullable<bool>(true);
 
                 chart.Series.Add(dataSeries);
+                i++;
             }
         }
 
