@@ -109,8 +109,15 @@ namespace LcGraph
                 // The file is read with code page 932 whatever its XML declaration says.
                 StreamReader m_Strm = new StreamReader(filepath, Encoding.GetEncoding(932));
                 XmlSerializer serializer = new XmlSerializer(typeof(LcdbData));
-                object obj = serializer.Deserialize(m_Strm);
-                m_Strm.Close();
+                object obj;
+                try
+                {
+                    obj = serializer.Deserialize(m_Strm);
+                }
+                finally
+                {
+                    m_Strm.Close();
+                }
                 // If the result is not an LcdbData, as gives null, and the next read of Instance
                 // creates an empty object.
                 Instance = obj as LcdbData;
@@ -145,8 +152,15 @@ namespace LcGraph
             string filename = GetSettingPath();
             FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read);
             XmlSerializer serializer = new XmlSerializer(typeof(LcdbData));
-            object deserialized = serializer.Deserialize(stream);
-            stream.Close();
+            object deserialized;
+            try
+            {
+                deserialized = serializer.Deserialize(stream);
+            }
+            finally
+            {
+                stream.Close();
+            }
             Instance = (LcdbData)deserialized;
         }
 

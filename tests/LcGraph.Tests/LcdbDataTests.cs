@@ -62,5 +62,21 @@ namespace LcGraph.Tests
 				Assert.Equal("80", LcdbData.Instance.SoarEmployee[1].Data2);
 			}
 		}
+
+		[Fact]
+		public void LoadFromXmlFileAndLoadFromBinaryFile_OnBrokenFile_CloseIt()
+		{
+			string broken = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "broken.xml");
+			string settings = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ApplicationData.config");
+			File.WriteAllText(broken, "<LcdbData><Title>");
+			File.WriteAllText(settings, "<LcdbData><Title>");
+
+			Assert.Throws<InvalidOperationException>(() => LcdbData.LoadFromXmlFile(new[] { "LcGraph.exe", broken }));
+			Assert.Throws<InvalidOperationException>(() => LcdbData.LoadFromBinaryFile());
+
+			// A file still open for reading can't be opened for writing without sharing.
+			new FileStream(broken, FileMode.Open, FileAccess.Write, FileShare.None).Close();
+			new FileStream(settings, FileMode.Open, FileAccess.Write, FileShare.None).Close();
+		}
 	}
 }
