@@ -16,6 +16,7 @@ namespace LcGraph
 	public partial class Window1 : Window
 	{
 		private Chart chart;
+		private RenderAs chartType; // 適用中のグラフの種類
 		private static WProperty _F2;
 
 		private void Update(DataSeries ds) 
@@ -118,6 +119,7 @@ namespace LcGraph
 				chart.ToolBarEnabled = true;
 
 				RenderAs renderAsType = getRenderAsFromStr(LcdbData.Instance.GrType);
+				chartType = renderAsType;
 
 				if (LcdbData.Instance.ChangeRC == "TRUE")
 				{
@@ -130,9 +132,9 @@ namespace LcGraph
 
 				grid1.Children.Add(chart);
 			}
-			catch
+			catch (Exception ex)
 				{
-				
+				MessageBox.Show(ex.Message);
 			}
 
 			
@@ -152,41 +154,36 @@ namespace LcGraph
 				rowSum = 0;
 
 				// 合計
-				if (id.Data1 != null)
+				if (id.Data1 != null && double.TryParse(id.Data1, out d))
 				{
-					d = double.Parse(id.Data1);
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data2 != null)
+				if (id.Data2 != null && double.TryParse(id.Data2, out d))
 				{
-					d = double.Parse(id.Data2);
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data3 != null)
+				if (id.Data3 != null && double.TryParse(id.Data3, out d))
 				{
-					d = double.Parse(id.Data3);
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data4 != null)
+				if (id.Data4 != null && double.TryParse(id.Data4, out d))
 				{
-					d = double.Parse(id.Data4);
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data5 != null)
+				if (id.Data5 != null && double.TryParse(id.Data5, out d))
 				{
-					d = double.Parse(id.Data5);
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
@@ -241,6 +238,7 @@ namespace LcGraph
 		{
 			chart.ScrollingEnabled = false;
 			chart.Series.Clear();
+			if (LcdbData.Instance.SoarEmployee.Count == 0) { return; } // 行データなし
 
 			if (flg)
 			{
@@ -281,7 +279,7 @@ namespace LcGraph
 			{
 				DataPoint dp = new DataPoint();
 
-				dp.XValue = double.Parse(idts.Data1);
+				if (idts.Data1 != null) dp.XValue = double.Parse(idts.Data1);
 				if (idts.Data2 != null) dp.YValue = double.Parse(idts.Data2);
 				if (idts.Data3 != null) dp.ZValue = double.Parse(idts.Data3);
 
@@ -392,13 +390,13 @@ namespace LcGraph
 
 				{
 					dap1.YValues = new double[4]; // $y0〜$y3 for labeling
-					dap1.YValues[0] = double.Parse(idt.Data1);
+					if (idt.Data1 != null) dap1.YValues[0] = double.Parse(idt.Data1);
 					if (idt.Data2 != null) dap1.YValues[1] = double.Parse(idt.Data2);
 					if (idt.Data3 != null) dap1.YValues[2] = double.Parse(idt.Data3);
 					if (idt.Data4 != null) dap1.YValues[3] = double.Parse(idt.Data4);
 				}
 
-				dap1.YValue = double.Parse(idt.Data1);
+				if (idt.Data1 != null) dap1.YValue = double.Parse(idt.Data1);
 				dap1.AxisXLabel = idt.Name;
 				dap1.LabelEnabled = new System.Nullable<bool>(flg);
 
@@ -426,7 +424,7 @@ namespace LcGraph
 			foreach (LcdbData.Itemdata idt in LcdbData.Instance.SoarEmployee)
 			{
 				DataPoint dap2 = new DataPoint();
-				dap2.YValue = double.Parse(idt.Data2);
+				if (idt.Data2 != null) dap2.YValue = double.Parse(idt.Data2);
 				dap2.AxisXLabel = idt.Name;
 				dap2.LabelEnabled = new System.Nullable<bool>(flg);
 
@@ -455,8 +453,11 @@ namespace LcGraph
 			foreach (LcdbData.Itemdata idt in LcdbData.Instance.SoarEmployee)
 			{
 				DataPoint dap3 = new DataPoint();
-				d = double.Parse(idt.Data3);
-				dap3.YValue = d;
+				if (idt.Data3 != null)
+				{
+					d = double.Parse(idt.Data3);
+					dap3.YValue = d;
+				}
 				dap3.AxisXLabel = idt.Name;
 				dap3.LabelEnabled = new System.Nullable<bool>(flg);
 
@@ -486,8 +487,11 @@ namespace LcGraph
 			foreach (LcdbData.Itemdata idt in LcdbData.Instance.SoarEmployee)
 			{
 				DataPoint dap4 = new DataPoint();
-				d = double.Parse(idt.Data4);
-				dap4.YValue = d;
+				if (idt.Data4 != null)
+				{
+					d = double.Parse(idt.Data4);
+					dap4.YValue = d;
+				}
 				dap4.AxisXLabel = idt.Name;
 				dap4.LabelEnabled = new System.Nullable<bool>(flg);
 
@@ -517,8 +521,11 @@ namespace LcGraph
 			foreach (LcdbData.Itemdata idt in LcdbData.Instance.SoarEmployee)
 			{
 				DataPoint dap5 = new DataPoint();
-				d = double.Parse(idt.Data5);
-				dap5.YValue = d;
+				if (idt.Data5 != null)
+				{
+					d = double.Parse(idt.Data5);
+					dap5.YValue = d;
+				}
 				dap5.AxisXLabel = idt.Name;
 				dap5.LabelEnabled = new System.Nullable<bool>(flg);
 
@@ -541,6 +548,7 @@ namespace LcGraph
 				if (type == RenderAs.Pie || type == RenderAs.Pyramid || type == RenderAs.Doughnut || type == RenderAs.StreamLineFunnel)
 				{ return; }
 			}
+			chartType = type;
 			
 			for (int i = 0; i < chart.Series.Count; i++)
 			{
@@ -672,7 +680,7 @@ namespace LcGraph
 		{
 			if (chart.Series.Count != 0)
 			{
-				setSeries(flg, chart.Series[0].RenderAs);
+				setSeries(flg, chartType);
 			}
 		}
 
