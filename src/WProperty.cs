@@ -550,13 +550,18 @@ namespace LcGraph
         /// <param name="e"></param>
         private void checkBox_ChamgeRC_Click(object sender, RoutedEventArgs e)
         {
-            // The chart's Y limits are reset before the swap, because after swapping rows and
-            // columns the plotted values belong to the other orientation.
+            // The Y limits of the chart, the statics and the boxes are reset before the swap,
+            // because after swapping rows and columns the plotted values belong to the other
+            // orientation.
             bool bCheck = (sender as CheckBox).IsChecked.Value;
 
             // Y軸の最小値、最大値をクリアする(それぞれの座標軸の値のため)
             ((Window1)Owner).ClrYMinimum();
             ((Window1)Owner).ClrYMaximum();
+            stMin = "";
+            stMax = "";
+            textBox_Min.Text = stMin;
+            textBox_Max.Text = stMax;
 
             ((Window1)Owner).setChamgeRC(bCheck);
             // This is kept so that ShowInitInfo shows the same state when the window is opened
