@@ -50,8 +50,8 @@ namespace LcGraph
 			calcMaxMin(out dMax, out dMin, out dSum);
 			_F2.InitData(dMax, dMin, dSum);
 
-			string YMax = LcdbData.Instance.GrMax = LcdbData.Instance.GrMax;
-			string YMin = LcdbData.Instance.GrMin = LcdbData.Instance.GrMin;
+			string YMax = LcdbData.Instance.GrMax;
+			string YMin = LcdbData.Instance.GrMin;
 			RenderAs renderAs = getRenderAsFromStr(LcdbData.Instance.GrType);
 
 			_F2.checkMaxMin(renderAs, ref YMax, ref YMin);
