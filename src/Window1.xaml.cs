@@ -449,15 +449,10 @@ namespace LcGraph
 				if (type == RenderAs.StepLine) { dataSeries3.RenderAs = RenderAs.Column; }
 				else { dataSeries3.RenderAs = type; }
 
-			double d;
 			foreach (LcdbData.Itemdata idt in LcdbData.Instance.SoarEmployee)
 			{
 				DataPoint dap3 = new DataPoint();
-				if (idt.Data3 != null)
-				{
-					d = double.Parse(idt.Data3);
-					dap3.YValue = d;
-				}
+				if (idt.Data3 != null) dap3.YValue = double.Parse(idt.Data3);
 				dap3.AxisXLabel = idt.Name;
 				dap3.LabelEnabled = new System.Nullable<bool>(flg);
 
@@ -483,15 +478,10 @@ namespace LcGraph
 				else { dataSeries4.RenderAs = type; }
 
 			dataSeries4.AxisYType = AxisTypes.Primary;
-			double d;
 			foreach (LcdbData.Itemdata idt in LcdbData.Instance.SoarEmployee)
 			{
 				DataPoint dap4 = new DataPoint();
-				if (idt.Data4 != null)
-				{
-					d = double.Parse(idt.Data4);
-					dap4.YValue = d;
-				}
+				if (idt.Data4 != null) dap4.YValue = double.Parse(idt.Data4);
 				dap4.AxisXLabel = idt.Name;
 				dap4.LabelEnabled = new System.Nullable<bool>(flg);
 
@@ -517,15 +507,10 @@ namespace LcGraph
 				else { dataSeries5.RenderAs = type; }
 
 			dataSeries5.AxisYType = AxisTypes.Primary;
-			double d;
 			foreach (LcdbData.Itemdata idt in LcdbData.Instance.SoarEmployee)
 			{
 				DataPoint dap5 = new DataPoint();
-				if (idt.Data5 != null)
-				{
-					d = double.Parse(idt.Data5);
-					dap5.YValue = d;
-				}
+				if (idt.Data5 != null) dap5.YValue = double.Parse(idt.Data5);
 				dap5.AxisXLabel = idt.Name;
 				dap5.LabelEnabled = new System.Nullable<bool>(flg);
 
