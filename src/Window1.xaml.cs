@@ -284,13 +284,13 @@ namespace LcGraph
 				if (idts.Data3 != null) dp.ZValue = double.Parse(idts.Data3);
 
 				dp.LabelText = idts.Name;
-				dp.LabelEnabled = new System.Nullable<bool>(false);
+				dp.LabelEnabled = false;
 
 				dataSeries.DataPoints.Add(dp);
 			}
 
 			dataSeries.LegendText = LcdbData.Instance.NameData1;
-			dataSeries.Enabled = new System.Nullable<bool>(true);
+			dataSeries.Enabled = true;
 
 			chart.Series.Add(dataSeries);
 		}
@@ -321,7 +321,7 @@ namespace LcGraph
 					DataPoint dasCs1 = new DataPoint();
 					dasCs1.YValue = double.Parse(idt.Data1);
 					dasCs1.AxisXLabel = LcdbData.Instance.NameData1;
-					dasCs1.LabelEnabled = new System.Nullable<bool>(flg);
+					dasCs1.LabelEnabled = flg;
 					dataSeries.DataPoints.Add(dasCs1);
 				}
 				if (idt.Data2 != null)
@@ -329,7 +329,7 @@ namespace LcGraph
 					DataPoint dasCs2 = new DataPoint();
 					dasCs2.YValue = double.Parse(idt.Data2);
 					dasCs2.AxisXLabel = LcdbData.Instance.NameData2;
-					dasCs2.LabelEnabled = new System.Nullable<bool>(flg);
+					dasCs2.LabelEnabled = flg;
 					dataSeries.DataPoints.Add(dasCs2);
 				}
 
@@ -338,7 +338,7 @@ namespace LcGraph
 					DataPoint dasCs3 = new DataPoint();
 					dasCs3.YValue = double.Parse(idt.Data3);
 					dasCs3.AxisXLabel = LcdbData.Instance.NameData3;
-					dasCs3.LabelEnabled = new System.Nullable<bool>(flg);
+					dasCs3.LabelEnabled = flg;
 					dataSeries.DataPoints.Add(dasCs3);
 				}
 				if (idt.Data4 != null)
@@ -346,7 +346,7 @@ namespace LcGraph
 					DataPoint dasCs4 = new DataPoint();
 					dasCs4.YValue = double.Parse(idt.Data4);
 					dasCs4.AxisXLabel = LcdbData.Instance.NameData4;
-					dasCs4.LabelEnabled = new System.Nullable<bool>(flg);
+					dasCs4.LabelEnabled = flg;
 					dataSeries.DataPoints.Add(dasCs4);
 				}
 				if (idt.Data5 != null)
@@ -354,12 +354,12 @@ namespace LcGraph
 					DataPoint dasCs5 = new DataPoint();
 					dasCs5.YValue = double.Parse(idt.Data5);
 					dasCs5.AxisXLabel = LcdbData.Instance.NameData5;
-					dasCs5.LabelEnabled = new System.Nullable<bool>(flg);
+					dasCs5.LabelEnabled = flg;
 					dataSeries.DataPoints.Add(dasCs5);
 				}
 
                 dataSeries.LegendText = idt.Name;
-                dataSeries.Enabled = new System.Nullable<bool>(true);
+                dataSeries.Enabled = true;
 
                 chart.Series.Add(dataSeries);
                 i++;
@@ -398,13 +398,13 @@ namespace LcGraph
 
 				if (idt.Data1 != null) dap1.YValue = double.Parse(idt.Data1);
 				dap1.AxisXLabel = idt.Name;
-				dap1.LabelEnabled = new System.Nullable<bool>(flg);
+				dap1.LabelEnabled = flg;
 
 				dataSeries1.DataPoints.Add(dap1);
 			}
 
 			dataSeries1.LegendText = LcdbData.Instance.NameData1;
-			dataSeries1.Enabled = new System.Nullable<bool>(true);
+			dataSeries1.Enabled = true;
 
 			chart.Series.Add(dataSeries1);
 		}
@@ -426,13 +426,13 @@ namespace LcGraph
 				DataPoint dap2 = new DataPoint();
 				if (idt.Data2 != null) dap2.YValue = double.Parse(idt.Data2);
 				dap2.AxisXLabel = idt.Name;
-				dap2.LabelEnabled = new System.Nullable<bool>(flg);
+				dap2.LabelEnabled = flg;
 
 				dataSeries2.DataPoints.Add(dap2);
 			}
 
 			dataSeries2.LegendText = LcdbData.Instance.NameData2;
-			dataSeries2.Enabled = new System.Nullable<bool>(true);
+			dataSeries2.Enabled = true;
 
 			chart.Series.Add(dataSeries2);
 		}
@@ -454,13 +454,13 @@ namespace LcGraph
 				DataPoint dap3 = new DataPoint();
 				if (idt.Data3 != null) dap3.YValue = double.Parse(idt.Data3);
 				dap3.AxisXLabel = idt.Name;
-				dap3.LabelEnabled = new System.Nullable<bool>(flg);
+				dap3.LabelEnabled = flg;
 
 				dataSeries3.DataPoints.Add(dap3);
 			}
 
 			dataSeries3.LegendText = LcdbData.Instance.NameData3;
-			dataSeries3.Enabled = new System.Nullable<bool>(true);
+			dataSeries3.Enabled = true;
 			
 			chart.Series.Add(dataSeries3);
 		}
@@ -483,13 +483,13 @@ namespace LcGraph
 				DataPoint dap4 = new DataPoint();
 				if (idt.Data4 != null) dap4.YValue = double.Parse(idt.Data4);
 				dap4.AxisXLabel = idt.Name;
-				dap4.LabelEnabled = new System.Nullable<bool>(flg);
+				dap4.LabelEnabled = flg;
 
 				dataSeries4.DataPoints.Add(dap4);
 			}
 
 			dataSeries4.LegendText = LcdbData.Instance.NameData4;
-			dataSeries4.Enabled = new System.Nullable<bool>(true);
+			dataSeries4.Enabled = true;
 
 			chart.Series.Add(dataSeries4);
 		}
@@ -512,13 +512,13 @@ namespace LcGraph
 				DataPoint dap5 = new DataPoint();
 				if (idt.Data5 != null) dap5.YValue = double.Parse(idt.Data5);
 				dap5.AxisXLabel = idt.Name;
-				dap5.LabelEnabled = new System.Nullable<bool>(flg);
+				dap5.LabelEnabled = flg;
 
 				dataSeries5.DataPoints.Add(dap5);
 			}
 
 			dataSeries5.LegendText = LcdbData.Instance.NameData5;
-			dataSeries5.Enabled = new System.Nullable<bool>(true);
+			dataSeries5.Enabled = true;
 
 			chart.Series.Add(dataSeries5);
 		}
@@ -655,7 +655,7 @@ namespace LcGraph
 				DataSeries ds = chart.Series[i];
 				for (int j = 0; j < ds.DataPoints.Count; j++)
 				{
-					ds.DataPoints[j].LabelEnabled = new System.Nullable<bool>(flg);
+					ds.DataPoints[j].LabelEnabled = flg;
 				}
 			}
 		}
