@@ -64,8 +64,7 @@ namespace LcGraph
             // The cast needs Owner to be a Window1. Another window type throws
             // InvalidCastException, and a null Owner throws NullReferenceException on the call
             // below.
-            var owner = (Window1)Owner;
-            owner.clearWProperty();
+            ((Window1)Owner).clearWProperty();
         }
         
         /// <summary>
