@@ -154,35 +154,35 @@ namespace LcGraph
 				rowSum = 0;
 
 				// 合計
-				if (id.Data1 != null && double.TryParse(id.Data1, out d))
+				if (double.TryParse(id.Data1, out d))
 				{
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data2 != null && double.TryParse(id.Data2, out d))
+				if (double.TryParse(id.Data2, out d))
 				{
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data3 != null && double.TryParse(id.Data3, out d))
+				if (double.TryParse(id.Data3, out d))
 				{
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data4 != null && double.TryParse(id.Data4, out d))
+				if (double.TryParse(id.Data4, out d))
 				{
 					rowSum += d;
 					if (dMax < d) dMax = d;
 					if (dMin > d) dMin = d;
 				}
 
-				if (id.Data5 != null && double.TryParse(id.Data5, out d))
+				if (double.TryParse(id.Data5, out d))
 				{
 					rowSum += d;
 					if (dMax < d) dMax = d;
